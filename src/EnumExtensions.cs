@@ -45,10 +45,8 @@ namespace Sellerix.EnumExtensions
         {
             var name = value.ToString();
 
-            // GetMember with a value that names no member, such as an undefined or combined value,
-            // yields an empty array and indexing throws.
-            var dispalyAttrs = typeof(TEnum).GetMember(name)[0]
-                .GetCustomAttributes(typeof(DisplayAttribute), false);
+            var dispalyAttrs = typeof(TEnum).GetMember(name).FirstOrDefault()
+                ?.GetCustomAttributes(typeof(DisplayAttribute), false);
             // A member without a DisplayAttribute falls back to its own name.
             var displayValue = dispalyAttrs.IsNullOrEmpty()
                 ? name
