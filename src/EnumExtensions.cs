@@ -50,7 +50,7 @@ namespace Sellerix.EnumExtensions
             // A member without a DisplayAttribute falls back to its own name.
             var displayValue = dispalyAttrs.IsNullOrEmpty()
                 ? name
-                : ((DisplayAttribute)dispalyAttrs[0]).Name;
+                : ((DisplayAttribute)dispalyAttrs[0]).GetName() ?? name;
 
             return new EnumItem
             {

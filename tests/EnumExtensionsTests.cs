@@ -17,6 +17,7 @@ namespace Tests
     public enum Perm
     {
         Read = 1,
+        [Display(Description = "May change")]
         Write = 2
     }
 
@@ -50,6 +51,7 @@ namespace Tests
         public void GetEnumDisplayValueGivesTheDisplayName()
         {
             Assert.Equal("On hold", EnumExtensions.GetEnumDisplayValue(Status.OnHold));
+            Assert.Equal("Write", EnumExtensions.GetEnumDisplayValue(Perm.Write));
         }
 
         [Fact]
