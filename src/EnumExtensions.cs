@@ -54,7 +54,7 @@ namespace Sellerix.EnumExtensions
 
             return new EnumItem
             {
-                Id = ((object)value).GetValue<int>(),
+                Id = value.GetValue<int>(),
                 Name = displayValue
             };
         }
